@@ -88,9 +88,8 @@ namespace simWaifu
         public static string GetMsgWelcome(int i)
         {
             string msg = "";
-            // Negative i is not checked and would make ElementAt throw; an index past the end
-            // returns "".
-            if (i < Waifu.messagesWelcome.Count)
+            // An index before the start or past the end returns "".
+            if ((i >= 0) && (i < Waifu.messagesWelcome.Count))
             {
                 msg = Waifu.messagesWelcome.ElementAt(i);
             }
@@ -585,10 +584,8 @@ namespace simWaifu
         {
             DebugMessageHandler.WriteMsgLine("Mood change (specific) requested: " + newMood.ToString());
 
-            // Only the upper bound is checked, so a negative id is stored in curMood as it is. -1
-            // reads as 'none set' elsewhere; other negative values would be passed on to
-            // ElementAt.
-            if (newMood < Waifu.listMoods.Count)
+            // -1 reads as 'none set' elsewhere; any other id that names no mood is refused.
+            if ((newMood >= -1) && (newMood < Waifu.listMoods.Count))
             {
                 Waifu.curMood = newMood;
             }
@@ -674,15 +671,14 @@ namespace simWaifu
         public static string GetMoodName(int m) // gets a Mood by Number
         {
             string mood = "";
-            // -1 is the 'none set' value of curMood and gives "no mood"; other negative values
-            // reach ElementAt and throw.
+            // -1 is the 'none set' value of curMood and gives "no mood".
             if (m == -1)
             {
                 mood = "no mood";
             }
             else
             {
-                if (m < Waifu.listMoods.Count)
+                if ((m >= 0) && (m < Waifu.listMoods.Count))
                 {
                     mood = Waifu.listMoods.ElementAt(m).GetName();
                 }
