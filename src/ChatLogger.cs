@@ -143,48 +143,48 @@ namespace simWaifu
             }
             catch (UnauthorizedAccessException)
             {
-                tw.Write("ChatMessageHandler.Write(): ");
-                tw.WriteLine("System.UnauthorizedAccessException");
+                DebugMessageHandler.WriteError("ChatMessageHandler.Write(): ");
+                DebugMessageHandler.WriteErrorLine("System.UnauthorizedAccessException");
             }
             catch (ArgumentNullException)
             {
-                tw.Write("ChatMessageHandler.Write(): ");
-                tw.WriteLine("System.ArgumentNullException");
+                DebugMessageHandler.WriteError("ChatMessageHandler.Write(): ");
+                DebugMessageHandler.WriteErrorLine("System.ArgumentNullException");
             }
             catch (ArgumentException)
             {
-                tw.Write("ChatMessageHandler.Write(): ");
-                tw.WriteLine("System.ArgumentException");
+                DebugMessageHandler.WriteError("ChatMessageHandler.Write(): ");
+                DebugMessageHandler.WriteErrorLine("System.ArgumentException");
             }
             catch (FileNotFoundException)
             {
-                tw.Write("ChatMessageHandler.Write(): ");
-                tw.WriteLine("System.IO.FileNotFoundException: " + fileName);
+                DebugMessageHandler.WriteError("ChatMessageHandler.Write(): ");
+                DebugMessageHandler.WriteErrorLine("System.IO.FileNotFoundException: " + fileName);
             }
             catch (DirectoryNotFoundException)
             {
-                tw.Write("ChatMessageHandler.Write(): ");
-                tw.WriteLine("System.IO.DirectoryNotFoundException: " + fileName);
+                DebugMessageHandler.WriteError("ChatMessageHandler.Write(): ");
+                DebugMessageHandler.WriteErrorLine("System.IO.DirectoryNotFoundException: " + fileName);
             }
             catch (PathTooLongException)
             {
-                tw.Write("ChatMessageHandler.Write(): ");
-                tw.WriteLine("System.IO.PathTooLongException" + fileName);
+                DebugMessageHandler.WriteError("ChatMessageHandler.Write(): ");
+                DebugMessageHandler.WriteErrorLine("System.IO.PathTooLongException" + fileName);
             }
             catch (System.Security.SecurityException)
             {
-                tw.Write("ChatMessageHandler.Write(): ");
-                tw.WriteLine("System.Security.SecurityException");
+                DebugMessageHandler.WriteError("ChatMessageHandler.Write(): ");
+                DebugMessageHandler.WriteErrorLine("System.Security.SecurityException");
             }
             catch (IOException)
             {
-                tw.Write("ChatMessageHandler.Write(): ");
-                tw.WriteLine("System.IO.IOException");
+                DebugMessageHandler.WriteError("ChatMessageHandler.Write(): ");
+                DebugMessageHandler.WriteErrorLine("System.IO.IOException");
             }
             catch (ObjectDisposedException)
             {
-                tw.Write("ChatMessageHandler.Write(): ");
-                tw.WriteLine("System.ObjectDisposedException");
+                DebugMessageHandler.WriteError("ChatMessageHandler.Write(): ");
+                DebugMessageHandler.WriteErrorLine("System.ObjectDisposedException");
             }
             // The write below runs only when the file opened; in any case the text has already
             // been shown in the chat form.
@@ -196,13 +196,13 @@ namespace simWaifu
                 }
                 catch (IOException)
                 {
-                    tw.Write("ChatMessageHandler.Write(): ");
-                    tw.WriteLine("System.IO.IOException");
+                    DebugMessageHandler.WriteError("ChatMessageHandler.Write(): ");
+                    DebugMessageHandler.WriteErrorLine("System.IO.IOException");
                 }
                 catch (ObjectDisposedException)
                 {
-                    tw.Write("ChatMessageHandler.Write(): ");
-                    tw.WriteLine("System.ObjectDisposedException");
+                    DebugMessageHandler.WriteError("ChatMessageHandler.Write(): ");
+                    DebugMessageHandler.WriteErrorLine("System.ObjectDisposedException");
                 }
                 finally
                 {
