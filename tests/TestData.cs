@@ -13,7 +13,7 @@ namespace simWaifu.Tests
         /// <summary>
         /// Writes a data folder with welcome messages (one line empty), a welcome picture and
         /// sound and the moods "happy" (messages, picture, sound) and "sad" (a message and a
-        /// picture), points the settings at it and sends the chat log below it.
+        /// picture), points the settings at it and sends the chat log to a folder beside it.
         /// </summary>
         public static string MakeWaifuFolder()
         {
