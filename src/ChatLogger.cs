@@ -193,6 +193,7 @@ namespace simWaifu
                 try
                 {
                     tw.Write(s);
+                    tw.Close();
                 }
                 catch (IOException)
                 {
@@ -206,8 +207,8 @@ namespace simWaifu
                 }
                 finally
                 {
-                    // Closing here flushes the appended text and releases the file for the next
-                    // call.
+                    // Closing above flushes the appended text, so a full disk is caught there;
+                    // closing here releases the file for the next call when the write failed.
                     tw.Close();
                 }
             }

@@ -373,6 +373,11 @@ namespace simWaifu
                     DebugMessageHandler.WriteMsgLine("Welcome message file not found.");
                 }
             }
+            catch (UnauthorizedAccessException)
+            {
+                DebugMessageHandler.WriteError("InitializeWelcomeMessages(): ");
+                DebugMessageHandler.WriteErrorLine("System.UnauthorizedAccessException");
+            }
             catch (IOException)
             {
                 DebugMessageHandler.WriteError("InitializeWelcomeMessages(): ");

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -24,6 +25,13 @@ namespace simWaifu.Tests
             Assert.Equal(new[] { "welcome.mp3" }, Waifu.listSounds);
             Assert.Equal(2, Waifu.numMoods);
             Assert.Equal(new[] { "happy", "sad" }, Waifu.listMoods.Select(m => m.GetName()).OrderBy(n => n));
+
+            // a welcome message file that may not be read, even by root: the rest still loads
+            Process.Start("ln", "-sf /proc/sys/vm/drop_caches \"" + Path.Combine(dir, "messages_welcome.txt") + "\"").WaitForExit();
+            Waifu.Initialize();
+            Assert.Empty(Waifu.messagesWelcome);
+            Assert.Equal(new[] { "welcome.png" }, Waifu.listImages);
+            Assert.Equal(2, Waifu.numMoods);
         }
 
         [Fact]
