@@ -344,7 +344,7 @@ namespace simWaifu
         private static void InitializeWelcomeMessages()
         {
             string WaifuFolder = Waifu.GetWaifuFolder();
-            // remref previous entries first
+            // remove previous entries first
             Waifu.messagesWelcome.Clear();
             try
             {
